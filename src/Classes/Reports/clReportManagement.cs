@@ -7,6 +7,7 @@ using System.Windows;
 using System.Windows.Forms;
 using System.Security.Cryptography;
 using System.Text;
+using FenlaRo.Forms.Reports;
 
 namespace FenlaRo.Classes.Reports
 {
