@@ -4,24 +4,16 @@ using System.Drawing;
 using System.Resources;
 using System.Windows.Forms;
 using CrystalDecisions.CrystalReports.Engine;
-using DevExpress.Utils;
 using DevExpress.XtraEditors;
 using DevExpress.XtraGrid.Columns;
-using DevExpress.XtraRichEdit.API.Native;
 using DevExpress.XtraCharts;
 using System.Data.SqlServerCe;
-using DevExpress.XtraPrinting.Native;
 using DevExpress.Data;
 using DevExpress.XtraGrid;
 using DevExpress.XtraGrid.Views.Grid;
-using DevExpress.Data.Filtering;
-using Selvenix_AssessmentTool_SFICopy;
 using FenlaRo.Data;
-using FenlaRo.Controls;
 using FenlaRo.Classes;
-using FenlaRo.Properties;
 using FenlaRo.Reports;
-using DevExpress.XtraCharts.Native;
 using FenlaRo.Forms.Reports;
 using System.Globalization;
 using CultureInfo = System.Globalization.CultureInfo;
@@ -41,27 +33,27 @@ namespace FenlaRo.Forms
                 // Each branch multiplies by one fixed factor that depends only on the from/to
                 // index pair. The result is written with the default double ToString of the
                 // current culture.
-                if (convertsizefrom.SelectedIndex == 0 && convertsizeto.SelectedIndex == 1)//Hectres-> Acres
+                if (convertsizefrom.SelectedIndex == 0 && convertsizeto.SelectedIndex == 1)//Acres-> Hectares
                 {
                     sizevalueto.Text = (Convert.ToDouble(sizevaluefrom.Text) * 0.4047).ToString();
                 }
-                else if (convertsizefrom.SelectedIndex == 1 && convertsizeto.SelectedIndex == 0)//Acres-> hectres
+                else if (convertsizefrom.SelectedIndex == 1 && convertsizeto.SelectedIndex == 0)//Hectares-> Acres
                 {
                     sizevalueto.Text = (Convert.ToDouble(sizevaluefrom.Text) * 2.471).ToString();
                 }
-                else if (convertsizefrom.SelectedIndex == 0 && convertsizeto.SelectedIndex == 2)//Hectres-> Sqm
+                else if (convertsizefrom.SelectedIndex == 0 && convertsizeto.SelectedIndex == 2)//Acres-> Arpents
                 {
                     sizevalueto.Text = (Convert.ToDouble(sizevaluefrom.Text) * 1.18367552697).ToString();
                 }
-                else if (convertsizefrom.SelectedIndex == 2 && convertsizeto.SelectedIndex == 0)//Sqm-> Hectres
+                else if (convertsizefrom.SelectedIndex == 2 && convertsizeto.SelectedIndex == 0)//Arpents-> Acres
                 {
                     sizevalueto.Text = (Convert.ToDouble(sizevaluefrom.Text) * 0.8448261176).ToString();
                 }
-                else if (convertsizefrom.SelectedIndex == 1 && convertsizeto.SelectedIndex == 2)//Acres-> Sqm
+                else if (convertsizefrom.SelectedIndex == 1 && convertsizeto.SelectedIndex == 2)//Hectares-> Arpents
                 {
                     sizevalueto.Text = (Convert.ToDouble(sizevaluefrom.Text) * 2.92492592625).ToString();
                 }
-                else if (convertsizefrom.SelectedIndex == 2 && convertsizeto.SelectedIndex == 1)//sqm-> acres
+                else if (convertsizefrom.SelectedIndex == 2 && convertsizeto.SelectedIndex == 1)//Arpents-> Hectares
                 {
                     sizevalueto.Text = (Convert.ToDouble(sizevaluefrom.Text) * 0.3418890000001073).ToString();
                 }

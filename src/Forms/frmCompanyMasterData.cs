@@ -696,5 +696,10 @@ namespace FenlaRo.Forms
             rep_mgmt.ParamList.Add(new KeyValuePair<string, object>("CompanyId", filter_company_id));
             rep_mgmt.PrintReport();
         }
+
+        private void btnExport_Click(object sender, EventArgs e)
+        {
+            export();
+        }
     }
 }
