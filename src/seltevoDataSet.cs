@@ -51,7 +51,7 @@ namespace FenlaRo
                 {
                     string[] part = columns[i].Split(':');
                     DataColumn column = Columns.Add(part[0], Type.GetType("System." + part[1]));
-                    if (column.DataType == typeof(decimal) || column.DataType == typeof(bool))
+                    if (column.DataType == typeof(decimal) || column.DataType == typeof(int) || column.DataType == typeof(bool))
                         column.DefaultValue = Convert.ChangeType(0, column.DataType);
                 }
             }
