@@ -22,6 +22,15 @@ namespace DevExpress.XtraEditors
     public class XtraForm : Form
     {
         public DevExpress.LookAndFeel.UserLookAndFeel LookAndFeel { get; } = new DevExpress.LookAndFeel.UserLookAndFeel();
+
+        /// <summary>
+        /// Mono validates every child when a form closes; .NET only the active control, which a click on a button
+        /// has already left. Closing validates nothing more here.
+        /// </summary>
+        public override bool ValidateChildren()
+        {
+            return true;
+        }
     }
 
     public class LabelControl : Label
