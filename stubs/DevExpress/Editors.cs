@@ -2,8 +2,10 @@
 // nearest System.Windows.Forms control, with only the members that FenlaRo calls. The look and feel has no effect.
 using System;
 using System.Collections;
+using System.ComponentModel;
 using System.Data;
 using System.Diagnostics;
+using System.Reflection;
 using System.Windows.Forms;
 using DevExpress.XtraEditors.Controls;
 using DevExpress.XtraEditors.Repository;
@@ -30,6 +32,30 @@ namespace DevExpress.XtraEditors
         public override bool ValidateChildren()
         {
             return true;
+        }
+
+        private static readonly MethodInfo RaiseCurrentItemChanged = typeof(BindingManagerBase).GetMethod("OnCurrentItemChanged", BindingFlags.Instance | BindingFlags.NonPublic);
+
+        /// <summary>
+        /// Mono's currency managers raise CurrentItemChanged only when their position moves; .NET also when their
+        /// current row changes. After Load, the managers of the form's binding context do so here too.
+        /// </summary>
+        protected override void OnLoad(EventArgs e)
+        {
+            base.OnLoad(e);
+            foreach (DictionaryEntry entry in BindingContext)
+            {
+                CurrencyManager manager = entry.Value as CurrencyManager;
+                IBindingList list = manager == null ? null : manager.List as IBindingList;
+                if (list != null)
+                {
+                    list.ListChanged += (sender, change) =>
+                    {
+                        if (change.ListChangedType == ListChangedType.ItemChanged && change.NewIndex == manager.Position)
+                            RaiseCurrentItemChanged.Invoke(manager, new object[] { EventArgs.Empty });
+                    };
+                }
+            }
         }
     }
 
@@ -78,10 +104,25 @@ namespace DevExpress.XtraEditors
         protected override void OnCreateControl()
         {
             base.OnCreateControl();
+            RaisePendingChange();
+        }
+
+        private void RaisePendingChange()
+        {
             if (_changedBeforeCreated)
             {
                 _changedBeforeCreated = false;
                 OnTextChanged(EventArgs.Empty);
+            }
+        }
+
+        /// <summary>Raises the change events that the editors inside the container wait for.</summary>
+        internal static void RaisePendingChanges(Control container)
+        {
+            foreach (Control child in container.Controls)
+            {
+                (child as TextEdit)?.RaisePendingChange();
+                RaisePendingChanges(child);
             }
         }
     }
@@ -150,17 +191,17 @@ namespace DevExpress.XtraEditors
 
     public class ZoomTrackBarControl : TrackBar
     {
-        public ZoomTrackBarControl() { Properties = new RepositoryItemZoomTrackBar(this); }
+        public ZoomTrackBarControl()
+        {
+            Properties = new RepositoryItemZoomTrackBar(this);
+            // Mono's TrackBar raises ValueChanged without calling OnValueChanged when Value is set.
+            ValueChanged += (sender, e) => EditValueChanged?.Invoke(this, EventArgs.Empty);
+        }
 
         public RepositoryItemZoomTrackBar Properties { get; }
 
         public event EventHandler EditValueChanged;
 
-        protected override void OnValueChanged(EventArgs e)
-        {
-            base.OnValueChanged(e);
-            EditValueChanged?.Invoke(this, EventArgs.Empty);
-        }
     }
 }
 

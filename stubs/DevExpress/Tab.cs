@@ -232,9 +232,16 @@ namespace DevExpress.XtraTab
             }
         }
 
-        /// <summary>Only the selected page of a tab control can be made visible (Show() on another page does nothing).</summary>
+        /// <summary>
+        /// Only the selected page of a tab control can be made visible (Show() on another page does nothing). As in
+        /// .NET, Show() creates the page's editors, and the bound values they wait for arrive then.
+        /// </summary>
         protected override void SetVisibleCore(bool value)
         {
+            if (value)
+            {
+                DevExpress.XtraEditors.TextEdit.RaisePendingChanges(this);
+            }
             XtraTabControl tab = Parent as XtraTabControl;
             base.SetVisibleCore(value && (tab == null || (tab.SelectedTabPage == this && _pageVisible)));
         }
