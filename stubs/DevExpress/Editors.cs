@@ -38,7 +38,8 @@ namespace DevExpress.XtraEditors
 
         /// <summary>
         /// Mono's currency managers raise CurrentItemChanged only when their position moves; .NET also when their
-        /// current row changes. After Load, the managers of the form's binding context do so here too.
+        /// current row changes. After Load, the managers of the form's binding context raise it too when the values
+        /// of their current row change (Mono's bindings also write back values that the user left unchanged).
         /// </summary>
         protected override void OnLoad(EventArgs e)
         {
@@ -47,15 +48,28 @@ namespace DevExpress.XtraEditors
             {
                 CurrencyManager manager = entry.Value as CurrencyManager;
                 IBindingList list = manager == null ? null : manager.List as IBindingList;
-                if (list != null)
+                if (list == null)
+                    continue;
+                object[] seen = CurrentValues(manager);
+                manager.CurrentChanged += (sender, change) => seen = CurrentValues(manager);
+                list.ListChanged += (sender, change) =>
                 {
-                    list.ListChanged += (sender, change) =>
+                    if (change.ListChangedType != ListChangedType.ItemChanged || change.NewIndex != manager.Position)
+                        return;
+                    object[] now = CurrentValues(manager);
+                    if (!StructuralComparisons.StructuralEqualityComparer.Equals(now, seen))
                     {
-                        if (change.ListChangedType == ListChangedType.ItemChanged && change.NewIndex == manager.Position)
-                            RaiseCurrentItemChanged.Invoke(manager, new object[] { EventArgs.Empty });
-                    };
-                }
+                        seen = now;
+                        RaiseCurrentItemChanged.Invoke(manager, new object[] { EventArgs.Empty });
+                    }
+                };
             }
+        }
+
+        private static object[] CurrentValues(CurrencyManager manager)
+        {
+            DataRowView row = manager.Position >= 0 && manager.Position < manager.Count ? manager.Current as DataRowView : null;
+            return row == null ? null : row.Row.ItemArray;
         }
     }
 
