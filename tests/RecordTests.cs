@@ -166,6 +166,9 @@ namespace FenlaRo.Tests
         [Fact]
         public void GmqComesFromTheMonthlySalesAndBirths()
         {
+            // With no sale and no birth, every result is 0.
+            Click("btnRefresh_Click");
+            Assert.Equal("0", Get<TextEdit>("txtGMQ").Text);
             DataRow[] sales = _form._DsDatasource.GMQSale.DefaultView.Cast<DataRowView>().Select(v => v.Row).ToArray();
             sales[0]["GMQSale_value_10"] = 10m;
             sales[1]["GMQSale_value_10"] = 6000m;

@@ -30,14 +30,14 @@ namespace FenlaRo.Forms.Reports
             this.crViewer.Dock = DockStyle.Fill;
             this.crViewer.Location = new Point(0, 0);
             this.crViewer.Name = "crViewer";
-            this.crViewer.Size = new Size(1264, 764);
+            this.crViewer.Size = new Size(1010, 690);
             this.crViewer.TabIndex = 0;
             // 
             // frmShowReport
             // 
             this.AutoScaleDimensions = new SizeF(6F, 13F);
             this.AutoScaleMode = AutoScaleMode.Font;
-            this.ClientSize = new Size(1264, 764);
+            this.ClientSize = new Size(1010, 690);
             this.Controls.Add(this.crViewer);
             this.LookAndFeel.SkinName = "Blue";
             this.LookAndFeel.UseDefaultLookAndFeel = false;
