@@ -17,7 +17,7 @@ namespace FenlaRo.DataLogic
         {
         }
 
-        private SqlCeConnection getConnection()
+        internal static SqlCeConnection getConnection()
         {
             return new SqlCeConnection("Data Source=" + Path.GetDirectoryName(Application.ExecutablePath) + "\\bovin_simple.sdf;Persist Security Info=True;Password=YOUR_DATABASE_PASSWORD");
         }
@@ -38,7 +38,7 @@ namespace FenlaRo.DataLogic
         /// <summary>
         /// Runs the statements in one transaction; each is a text and its parameters as name, value pairs.
         /// </summary>
-        private void execute(SqlCeConnection conn, SqlCeTransaction trn, string sql, params object[] parameters)
+        internal static void execute(SqlCeConnection conn, SqlCeTransaction trn, string sql, params object[] parameters)
         {
             SqlCeCommand cmd = new SqlCeCommand(sql, conn);
             cmd.Transaction = trn;
