@@ -61,11 +61,14 @@ namespace FenlaRo.Tests
             return DialogResult.OK;
         }
 
-        /// <summary>Types a value into a focused editor, as the user does.</summary>
+        /// <summary>Types a value into a focused editor, as the keyboard does: its text selected, then one key at a time at the caret.</summary>
         private void Type(string field, string value)
         {
-            Get<TextEdit>(field).Focus();
-            Get<TextEdit>(field).EditValue = value;
+            TextEdit editor = Get<TextEdit>(field);
+            editor.Focus();
+            editor.SelectAll();
+            foreach (char key in value)
+                editor.SelectedText = key.ToString();
         }
 
         private static DataRow[] Shown(GridView view)
