@@ -121,18 +121,6 @@ namespace DevExpress.XtraEditors
             RaisePendingChange();
         }
 
-        /// <summary>
-        /// Mono's TextBox selects all its text when it gets the focus after its text was set, as its binding does
-        /// when the focus leaves; .NET's keeps its caret and selection. Select() by code keeps them here.
-        /// </summary>
-        protected override void Select(bool directed, bool forward)
-        {
-            int start = SelectionStart, length = SelectionLength;
-            base.Select(directed, forward);
-            if (!directed)
-                Select(start, length);
-        }
-
         private void RaisePendingChange()
         {
             if (_changedBeforeCreated)
@@ -150,6 +138,18 @@ namespace DevExpress.XtraEditors
                 (child as TextEdit)?.RaisePendingChange();
                 RaisePendingChanges(child);
             }
+        }
+
+        /// <summary>
+        /// Mono's TextBox selects all its text when it gets the focus after its text was set, as its binding does
+        /// when the focus leaves; .NET's keeps its caret and selection. Select() by code keeps them here.
+        /// </summary>
+        protected override void Select(bool directed, bool forward)
+        {
+            int start = SelectionStart, length = SelectionLength;
+            base.Select(directed, forward);
+            if (!directed)
+                Select(start, length);
         }
     }
 
