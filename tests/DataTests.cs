@@ -70,7 +70,16 @@ namespace FenlaRo.Tests
         public void EmptyDatabaseKeepsTheDefaults()
         {
             NewFarm("Ferme A", "2024");
-            new clsClient().EmptyDatabase();
+            frmLogin login = new frmLogin();
+            login._password = "fenlaro".ToMD5();
+            login.Show();
+            // Erasing needs the password and a Yes.
+            Assert.Equal(new[] { "Vous n'avez pas saisie le bon mot de passe" }, TestSupport.Modal(() => TestSupport.Call(login, "simpleButton1_Click_1", null, EventArgs.Empty)));
+            TestSupport.Get<DevExpress.XtraEditors.TextEdit>(login, "txtpassword").Text = "fenlaro";
+            TestSupport.Modal(() => TestSupport.Call(login, "simpleButton1_Click_1", null, EventArgs.Empty), f => System.Windows.Forms.DialogResult.No);
+            Assert.Equal(1L, TestSupport.Scalar("SELECT COUNT(*) FROM company"));
+            Assert.Equal(new[] { "Voulez-vous effacer toutes les données?" }, TestSupport.Modal(() => TestSupport.Call(login, "simpleButton1_Click_1", null, EventArgs.Empty), f => System.Windows.Forms.DialogResult.Yes));
+            login.Close();
             Assert.Equal(0L, TestSupport.Scalar("SELECT (SELECT COUNT(*) FROM company) + (SELECT COUNT(*) FROM company_year) + (SELECT COUNT(*) FROM survey_value) + (SELECT COUNT(*) FROM GMQSale) + (SELECT COUNT(*) FROM GMQBirth)"));
             Assert.Equal(48L, TestSupport.Scalar("SELECT COUNT(*) FROM criteria_value"));
             Assert.Equal(1L, TestSupport.Scalar("SELECT COUNT(*) FROM userinfo"));

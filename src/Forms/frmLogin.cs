@@ -140,8 +140,15 @@ namespace FenlaRo.Forms
 
         private void simpleButton1_Click_1(object sender, EventArgs e)
         {
-            FenlaRo.BusinessLogic.clsClient c = new FenlaRo.BusinessLogic.clsClient();
-            c.EmptyDatabase();
+            if (txtpassword.Text.ToMD5() != _password)
+            {
+                System.Windows.Forms.MessageBox.Show("Vous n'avez pas saisie le bon mot de passe");
+            }
+            else if (System.Windows.Forms.MessageBox.Show("Voulez-vous effacer toutes les données?", "Effacer toutes les données", System.Windows.Forms.MessageBoxButtons.YesNo) == System.Windows.Forms.DialogResult.Yes)
+            {
+                FenlaRo.BusinessLogic.clsClient c = new FenlaRo.BusinessLogic.clsClient();
+                c.EmptyDatabase();
+            }
         }
     }
 }
