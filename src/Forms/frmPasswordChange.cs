@@ -165,8 +165,8 @@ namespace FenlaRo.Forms
             else
             {
                 Password = txtNewPassword.Text.ToMD5();
+                Close();
             }
-            Close();
         }
 
         private void cmdClose_Click(object sender, EventArgs e)
