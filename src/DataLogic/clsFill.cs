@@ -338,8 +338,7 @@ namespace FenlaRo.DataLogic
 
         /// <summary>
         /// Throws unless exactly 48 default criterion values exist, then upgrades the schema when
-        /// the stored version differs from bdversion. Always returns 0; an upgrade's result is
-        /// ignored.
+        /// the stored version differs from bdversion, and throws when that upgrade fails. Returns 0.
         /// </summary>
         public int ValidDatabase()
         {
@@ -363,7 +362,10 @@ namespace FenlaRo.DataLogic
             // updatedatabase.
             if (Convert.ToString(tmptable.Rows[0][0].ToString()) != bdversion)
             { 
-                updatedatabase(tmptable.Rows[0][0].ToString());
+                if (updatedatabase(tmptable.Rows[0][0].ToString()) == 0)
+                {
+                    throw(new Exception("La mise à jour de la base de données n'a pas réussi"));
+                }
             }
             return 0;
         }
@@ -388,11 +390,11 @@ namespace FenlaRo.DataLogic
                 switch (version)
                 {
                     case "1.0.0.0":
-                        update = "ALTER TABLE userinfo ADD COLUMN userinfo_extension NVARCHAR(10)";
+                        update = "ALTER TABLE userinfo ADD userinfo_extension NVARCHAR(10)";
                         cmd.CommandText = update;
                         cmd.ExecuteScalar();
 
-                        update = "ALTER TABLE company ADD COLUMN company_extension NVARCHAR(10)";
+                        update = "ALTER TABLE company ADD company_extension NVARCHAR(10)";
                         cmd.CommandText = update;
                         cmd.ExecuteScalar();
 
@@ -412,9 +414,11 @@ namespace FenlaRo.DataLogic
             catch
             {
                 trn.Rollback();
+                _sqlConnect.Close();
                 return (0);
             }
             trn.Commit();
+            _sqlConnect.Close();
             return (1);
 
 
