@@ -96,6 +96,33 @@ namespace FenlaRo.Tests
         }
 
         [Fact]
+        public void BindingByNameFollowsFieldNamesAndSkipsContainersThatAreNoTable()
+        {
+            frmBase form = new frmBase();
+            form._DsDatasource = new clsCompanyYear().RefreshCompanyDatasource(DataTests.NewFarm("Ferme A", "2024"));
+            form._DsDatasource.Tables["company_region_list"].Rows.Add(2, "Montérégie");
+            Panel company = new Panel { Name = "company" };
+            LookUpEdit region = new LookUpEdit { Name = "company_region" };
+            company.Controls.Add(region);
+            Panel notes = new Panel { Name = "notes" };
+            notes.Controls.Add(new MemoExEdit { Name = "company_name" });
+            notes.Controls.Add(new LookUpEdit { Name = "company_region" });
+            GridView view = new GridView { Name = "gridView1" };
+            view.Columns.AddRange(new[] { new DevExpress.XtraGrid.Columns.GridColumn { FieldName = "company_name" } });
+            DevExpress.XtraGrid.GridControl grid = new DevExpress.XtraGrid.GridControl { Name = "company", MainView = view };
+            form.Controls.AddRange(new Control[] { company, notes, grid, new CheckEdit { Name = "company_pure_blood" } });
+            form.SetDataBind();
+            form.Show();
+            Assert.Equal("Entreprise", view.Columns[0].Caption);
+            Assert.True(view.Columns[0].Visible);
+            region.EditValue = 2;
+            region.DataBindings[0].WriteValue();
+            Assert.Equal("2", form._DsDatasource.company.Rows[0]["company_region"]);
+            Assert.Equal(2, form._DsDatasource.Tables["company_region_list"].Rows[0]["company_region_id"]);
+            form.Close();
+        }
+
+        [Fact]
         public void GridLayoutIsKeptBetweenRuns()
         {
             DataTests.NewFarm("Ferme A", "2024");

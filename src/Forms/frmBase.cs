@@ -167,10 +167,12 @@ namespace FenlaRo.Forms
                 gc.RefreshDataSource();
                 for (int i = 0; i < ((DevExpress.XtraGrid.Views.Grid.GridView)gc.Views[0]).Columns.Count; i++)
                 {
-                    if (gc.DataSource != null && ((DataTable)gc.DataSource).Columns[i].ExtendedProperties["Caption"] != null)
+                    // Each grid column takes the caption and visibility of the table column of its own field name.
+                    DataColumn dc = gc.DataSource == null ? null : ((DataTable)gc.DataSource).Columns[((DevExpress.XtraGrid.Views.Grid.GridView)gc.MainView).Columns[i].FieldName];
+                    if (dc != null && dc.ExtendedProperties["Caption"] != null)
                     {
-                        ((DevExpress.XtraGrid.Views.Grid.GridView)gc.MainView).Columns[i].Caption = ((DataTable)gc.DataSource).Columns[i].ExtendedProperties["Caption"].ToString();
-                        ((DevExpress.XtraGrid.Views.Grid.GridView)gc.MainView).Columns[i].Visible = Convert.ToBoolean(((DataTable)gc.DataSource).Columns[i].ExtendedProperties["Visible"]);
+                        ((DevExpress.XtraGrid.Views.Grid.GridView)gc.MainView).Columns[i].Caption = dc.ExtendedProperties["Caption"].ToString();
+                        ((DevExpress.XtraGrid.Views.Grid.GridView)gc.MainView).Columns[i].Visible = Convert.ToBoolean(dc.ExtendedProperties["Visible"]);
 
                     }
 
@@ -185,7 +187,7 @@ namespace FenlaRo.Forms
             {
                 if (ctrl.DataBindings.Count == 0)
                 {
-                    if (_DsDatasource.Tables[ctrl.Parent.Name].Columns.Contains(ctrl.Name))
+                    if (_DsDatasource.Tables.Contains(ctrl.Parent.Name) && _DsDatasource.Tables[ctrl.Parent.Name].Columns.Contains(ctrl.Name))
                     {
                         ctrl.DataBindings.Add("Text", _DsDatasource.Tables[ctrl.Parent.Name], ctrl.Name);
                     }
@@ -193,9 +195,9 @@ namespace FenlaRo.Forms
             }
             if (ctrl is DevExpress.XtraEditors.LookUpEdit && ctrl.DataBindings.Count == 0)
             {
-                if (_DsDatasource.Tables[ctrl.Parent.Name].Columns.Contains(ctrl.Name))
+                if (_DsDatasource.Tables.Contains(ctrl.Parent.Name) && _DsDatasource.Tables[ctrl.Parent.Name].Columns.Contains(ctrl.Name))
                 {
-                    ctrl.DataBindings.Add("EditValue", _DsDatasource.Tables[ctrl.Name + "_list"], ctrl.Name + "_id");
+                    ctrl.DataBindings.Add("EditValue", _DsDatasource.Tables[ctrl.Parent.Name], ctrl.Name);
                     ((DevExpress.XtraEditors.LookUpEdit)ctrl).Properties.DataSource = this._DsDatasource.Tables[ctrl.Name + "_list"];
                     ((DevExpress.XtraEditors.LookUpEdit)ctrl).Properties.ValueMember = ctrl.Name + "_id";
                     ((DevExpress.XtraEditors.LookUpEdit)ctrl).Properties.DisplayMember = ctrl.Name + "_name";
@@ -211,7 +213,7 @@ namespace FenlaRo.Forms
             }
             if (ctrl is DevExpress.XtraEditors.CheckEdit)
             {
-                if (_DsDatasource.Tables.Contains(ctrl.Parent.Parent.Name))
+                if (ctrl.Parent.Parent != null && _DsDatasource.Tables.Contains(ctrl.Parent.Parent.Name))
                 {
                     if (ctrl.DataBindings.Count == 0)
                     {
