@@ -164,6 +164,15 @@ namespace FenlaRo.Tests
             Get<CheckEdit>("surveytype2").Checked = true;
             DataRow survey = _form._DsDatasource.survey_value.Select("survey_value_female = 100")[0];
             Assert.Equal(2, survey["survey_value_type"]);
+            Get<CheckEdit>("surveytype2").Checked = false;
+            Get<CheckEdit>("surveytype1").Checked = true;
+            Assert.Equal(1, survey["survey_value_type"]);
+            // Moving on to a year of the other type keeps its type.
+            DataRow other = _form._DsDatasource.survey_value.Select("company_year_id = " + _form._DsDatasource.company_year.Select("company_year_year = '2023'")[0]["company_year_id"])[0];
+            other["survey_value_type"] = 2;
+            Get<ComboBoxEdit>("company_year").SelectedIndex = 0;
+            Assert.Equal(2, other["survey_value_type"]);
+            Assert.False(Get<CheckEdit>("surveytype1").Checked);
         }
 
         [Fact]
@@ -191,6 +200,10 @@ namespace FenlaRo.Tests
             Assert.True(Get<XtraTabPage>("survey_value").PageVisible);
             Assert.False(Get<XtraTabPage>("GMQ").PageVisible);
             Assert.Equal(1.36m, _form._DsDatasource.survey_value.Select("survey_value_female = 100")[0]["survey_value_fatten_born_sell"]);
+            // Birth months run back one calendar month a column, across February too.
+            Get<ComboBoxEdit>("company_calving_start").SelectedIndex = 15;
+            Click("btnRefresh_Click");
+            Assert.Equal(new[] { "mars 2025", "février 2025", "janvier 2025", "décembre 2024" }, Enumerable.Range(1, 4).Select(i => Get<DevExpress.XtraGrid.Views.BandedGrid.BandedGridView>("bandedGridView3").Columns["GMQBirth_count_" + i].Caption));
         }
 
         [Fact]
@@ -235,12 +248,19 @@ namespace FenlaRo.Tests
             Get<ComboBoxEdit>("convertsizefrom").SelectedIndex = 0;
             Get<ComboBoxEdit>("convertsizeto").SelectedIndex = 1;
             Assert.Equal((100 * 0.4047).ToString(), Get<TextEdit>("sizevalueto").Text);
+            // Text that is no number yet leaves the result as it was.
+            Get<TextEdit>("sizevaluefrom").EditValue = "100 a";
+            Assert.Equal((100 * 0.4047).ToString(), Get<TextEdit>("sizevalueto").Text);
+            Get<TextEdit>("sizevaluefrom").EditValue = "100";
             Get<ComboBoxEdit>("convertsizeto").SelectedIndex = 2;
             Assert.Equal((100 * 1.18367552697).ToString(), Get<TextEdit>("sizevalueto").Text);
             Get<TextEdit>("weightvaluefrom").EditValue = "1000";
             Get<ComboBoxEdit>("convertweightfrom").SelectedIndex = 0;
             Get<ComboBoxEdit>("convertweightto").SelectedIndex = 1;
             Assert.Equal((1000 * 0.4537).ToString(), Get<TextEdit>("weightvalueto").Text);
+            Get<TextEdit>("weightvaluefrom").EditValue = "1000 a";
+            Assert.Equal((1000 * 0.4537).ToString(), Get<TextEdit>("weightvalueto").Text);
+            Get<TextEdit>("weightvaluefrom").EditValue = "1000";
             Get<ComboBoxEdit>("convertweightto").SelectedIndex = 0;
             Assert.Equal("1000", Get<TextEdit>("weightvalueto").Text);
         }

@@ -192,6 +192,8 @@ namespace FenlaRo.Forms
             chartTitle1.Font = f;
             chartTitle1.Indent = 0;
             chartTitle1.Alignment = StringAlignment.Near;
+            foreach (ChartTitle oldTitle in chartControl1.Titles)
+                oldTitle.Font.Dispose();
             chartControl1.Titles.Clear();
             chartControl1.Titles.Add(chartTitle1);
             // The title carries the producer's and advisor's contact details. It stays hidden on
@@ -315,6 +317,8 @@ namespace FenlaRo.Forms
                 linkToPrinting.ExportToPdf(saveFileDialog1.FileName, options1);
                 chartControl1.Titles[0].Visible = false;
             }
+            linkToPrinting.Dispose();
+            linkToPrinting.PrintingSystem.Dispose();
         }
 
         private void xtrabtabControl1_SelectedPageChanged(object sender, DevExpress.XtraTab.TabPageChangedEventArgs e)
@@ -638,14 +642,16 @@ namespace FenlaRo.Forms
 
         private void survey_value_type_TextChanged(object sender, EventArgs e)
         {
-            // The stored type text "1" or "2" selects the matching check box. Any other text
-            // clears both.
+            // The stored type text "1" or "2" selects the matching check box and clears the other
+            // one first, so BindType keeps the stored type. Any other text clears both.
             if (((TextEdit)sender).Text == "1")
             {
+                surveytype2.Checked = false;
                 surveytype1.Checked = true;
             }
             else if (((TextEdit)sender).Text == "2")
             {
+                surveytype1.Checked = false;
                 surveytype2.Checked = true;
             }
             else
@@ -778,18 +784,19 @@ namespace FenlaRo.Forms
 
         private void calculweight()
         {
-            // An empty input leaves the previous result in place.
-            if (weightvaluefrom.Text != "")
+            // An empty or unreadable input leaves the previous result in place.
+            double weight;
+            if (double.TryParse(weightvaluefrom.Text, out weight))
             {
                 if (convertweightfrom.SelectedIndex == 0 && convertweightto.SelectedIndex == 1)
                 {
                     // Index 0 to index 1 multiplies by 0.4537, so 100 becomes 45.37. The reverse
                     // direction multiplies by 2.204. Any other pairing copies the value unchanged.
-                    weightvalueto.Text = ((Convert.ToDouble(weightvaluefrom.Text)) * 0.4537).ToString();
+                    weightvalueto.Text = (weight * 0.4537).ToString();
                 }
                 else if (convertweightfrom.SelectedIndex == 1 && convertweightto.SelectedIndex == 0)
                 {
-                    weightvalueto.Text = ((Convert.ToDouble(weightvaluefrom.Text)) * 2.204).ToString();
+                    weightvalueto.Text = (weight * 2.204).ToString();
                 }
                 else
                 {

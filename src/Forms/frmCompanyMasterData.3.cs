@@ -28,34 +28,35 @@ namespace FenlaRo.Forms
         // -------------------- Calculate the Company Size Value start ------------------
         private void calculsize()
         {
-            if (sizevaluefrom.Text != "")//only if theres a number entered then calculate the sie capacity
+            double size;
+            if (double.TryParse(sizevaluefrom.Text, out size))//only if theres a number entered then calculate the sie capacity
             {
                 // Each branch multiplies by one fixed factor that depends only on the from/to
                 // index pair. The result is written with the default double ToString of the
                 // current culture.
                 if (convertsizefrom.SelectedIndex == 0 && convertsizeto.SelectedIndex == 1)//Acres-> Hectares
                 {
-                    sizevalueto.Text = (Convert.ToDouble(sizevaluefrom.Text) * 0.4047).ToString();
+                    sizevalueto.Text = (size * 0.4047).ToString();
                 }
                 else if (convertsizefrom.SelectedIndex == 1 && convertsizeto.SelectedIndex == 0)//Hectares-> Acres
                 {
-                    sizevalueto.Text = (Convert.ToDouble(sizevaluefrom.Text) * 2.471).ToString();
+                    sizevalueto.Text = (size * 2.471).ToString();
                 }
                 else if (convertsizefrom.SelectedIndex == 0 && convertsizeto.SelectedIndex == 2)//Acres-> Arpents
                 {
-                    sizevalueto.Text = (Convert.ToDouble(sizevaluefrom.Text) * 1.18367552697).ToString();
+                    sizevalueto.Text = (size * 1.18367552697).ToString();
                 }
                 else if (convertsizefrom.SelectedIndex == 2 && convertsizeto.SelectedIndex == 0)//Arpents-> Acres
                 {
-                    sizevalueto.Text = (Convert.ToDouble(sizevaluefrom.Text) * 0.8448261176).ToString();
+                    sizevalueto.Text = (size * 0.8448261176).ToString();
                 }
                 else if (convertsizefrom.SelectedIndex == 1 && convertsizeto.SelectedIndex == 2)//Hectares-> Arpents
                 {
-                    sizevalueto.Text = (Convert.ToDouble(sizevaluefrom.Text) * 2.92492592625).ToString();
+                    sizevalueto.Text = (size * 2.92492592625).ToString();
                 }
                 else if (convertsizefrom.SelectedIndex == 2 && convertsizeto.SelectedIndex == 1)//Arpents-> Hectares
                 {
-                    sizevalueto.Text = (Convert.ToDouble(sizevaluefrom.Text) * 0.3418890000001073).ToString();
+                    sizevalueto.Text = (size * 0.3418890000001073).ToString();
                 }
                 else if (convertsizefrom.SelectedIndex == convertsizeto.SelectedIndex) //for none containing index
                 {

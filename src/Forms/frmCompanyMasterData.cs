@@ -389,7 +389,7 @@ namespace FenlaRo.Forms
             // Birth columns run backwards from one month before the calving start. startcal is a
             // month offset from 1 January of the selected year, from 0 to 35, so the dates can
             // fall in a later year.
-            DateTime oldest = Convert.ToDateTime(cy.ToString() + "-" + "01-01").AddMonths(startcal).AddDays(-30);
+            DateTime oldest = Convert.ToDateTime(cy.ToString() + "-" + "01-01").AddMonths(startcal).AddMonths(-1);
 
             int currentbandcf = oldest.Year;
             int currentband = 1;
@@ -433,7 +433,7 @@ namespace FenlaRo.Forms
                 }
                 birth_sum += c4[i] * c3[i];
 
-                oldest = oldest.AddDays(-30);
+                oldest = oldest.AddMonths(-1);
                 interval = -30;
             }
             // The third band is only needed when the 24 months cross two year boundaries. When it

@@ -16,7 +16,7 @@ using PdfSharpCore.Pdf;
 
 namespace DevExpress.XtraPrinting
 {
-    public class PrintingSystemBase { }
+    public class PrintingSystemBase : Component { }
 
     public enum PdfJpegImageQuality { Lowest, Low, Medium, High, Highest }
 
@@ -29,7 +29,7 @@ namespace DevExpress.XtraPrinting
 
 namespace DevExpress.XtraPrintingLinks
 {
-    public class PrintableComponentLinkBase
+    public class PrintableComponentLinkBase : Component
     {
         public PrintableComponentLinkBase(PrintingSystemBase printingSystem) { PrintingSystem = printingSystem; }
 
