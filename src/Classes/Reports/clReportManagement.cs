@@ -91,9 +91,10 @@ namespace FenlaRo.Classes.Reports
                             objReportDoc.SetDataSource(myDataSet);
                             objShowReport = new frmShowReport();
                             objShowReport.crViewer.ReportSource = objReportDoc;
-                            // ShowDialog blocks until the viewer closes; the form itself is not
-                            // disposed here.
+                            // ShowDialog blocks until the viewer closes; the form is then
+                            // disposed.
                             objShowReport.ShowDialog();
+                            objShowReport.Dispose();
                         }
 
                     }
