@@ -22,27 +22,27 @@ namespace FenlaRo.BusinessLogic
 
         public void updatecompany(seltevoDataSet.companyDataTable dt)
         {
-            clsDataSave dbFill = new clsDataSave();
-            dbFill.update_company(dt);
+            clsDataSave dbSave = new clsDataSave();
+            dbSave.update_company(dt);
         }
 
         public void updateDS(seltevoDataSet ds)
         {
-            clsDataSave dbFill = new clsDataSave();
+            clsDataSave dbSave = new clsDataSave();
             // Tables are saved in this order; if one call throws, the tables after it are not
             // saved.
-            dbFill.update_company(ds.company);
-            dbFill.update_survey_value(ds.survey_value);
-            dbFill.SaveGMQSale(ds.GMQSale);
-            dbFill.SaveGMQBirth(ds.GMQBirth);
+            dbSave.update_company(ds.company);
+            dbSave.update_survey_value(ds.survey_value);
+            dbSave.SaveGMQSale(ds.GMQSale);
+            dbSave.SaveGMQBirth(ds.GMQBirth);
             // Looked up by name; the indexer gives null when the set holds no such table.
-            dbFill.SaveCriteria(ds.Tables["group_criteria_value"]);
+            dbSave.SaveCriteria(ds.Tables["group_criteria_value"]);
         }
 
         public void EmptyDatabase()
         {
-            clsDataSave dbFill = new clsDataSave();
-            dbFill.EmptyDatabase();
+            clsDataSave dbSave = new clsDataSave();
+            dbSave.EmptyDatabase();
         }
         
     }

@@ -83,7 +83,7 @@ namespace FenlaRo.Forms
                 decimal value_sup = 0;
                 decimal value_inf = 0;
                 decimal value_target = 0;
-                decimal value_grouip = 0;
+                decimal value_group = 0;
 
                 // Each formula type scales a criterion so that the group head value "tête" lands
                 // on 1, which makes criteria with different units comparable on one radar. The
@@ -102,7 +102,7 @@ namespace FenlaRo.Forms
                         value_sup = Convert.ToDecimal(_newdata.Rows[i]["tête"]) / Convert.ToDecimal(_newdata.Rows[i]["tête"]);
                         value_inf = Convert.ToDecimal(_newdata.Rows[i]["fin"]) / Convert.ToDecimal(_newdata.Rows[i]["tête"]);
                         value_target = Convert.ToDecimal(_newdata.Rows[i]["cible"]) / Convert.ToDecimal(_newdata.Rows[i]["tête"]);
-                        value_grouip = (Convert.ToDecimal(_newdata.Rows[i]["exemple"]) / multipleby) / Convert.ToDecimal(_newdata.Rows[i]["tête"]);
+                        value_group = (Convert.ToDecimal(_newdata.Rows[i]["exemple"]) / multipleby) / Convert.ToDecimal(_newdata.Rows[i]["tête"]);
                         break;
                     // Type 2 compares complements (1 - x) instead of the values themselves. For
                     // example, tête 0.2 and fin 0.4 give (1 - 0.4) / (1 - 0.8 is not used; the
@@ -112,7 +112,7 @@ namespace FenlaRo.Forms
                         value_sup = (1 - Convert.ToDecimal(_newdata.Rows[i]["tête"])) / (1 - Convert.ToDecimal(_newdata.Rows[i]["tête"]));
                         value_inf = (1 - Convert.ToDecimal(_newdata.Rows[i]["fin"])) / (1 - Convert.ToDecimal(_newdata.Rows[i]["tête"]));
                         value_target = (1 - Convert.ToDecimal(_newdata.Rows[i]["cible"])) / (1 - Convert.ToDecimal(_newdata.Rows[i]["tête"]));
-                        value_grouip = (1 - (Convert.ToDecimal(_newdata.Rows[i]["exemple"]) / multipleby)) / (1 - Convert.ToDecimal(_newdata.Rows[i]["tête"]));
+                        value_group = (1 - (Convert.ToDecimal(_newdata.Rows[i]["exemple"]) / multipleby)) / (1 - Convert.ToDecimal(_newdata.Rows[i]["tête"]));
                         break;
                     // Type 3 inverts the ratio, so a value above "tête" plots below 1. For
                     // example, tête 20 and fin 40 give 1 / (40 / 20) = 0.5.
@@ -131,11 +131,11 @@ namespace FenlaRo.Forms
                         }
                         if (Convert.ToDecimal(_newdata.Rows[i]["exemple"]) == 0)
                         {
-                            value_grouip = 0;
+                            value_group = 0;
                         }
                         else
                         {
-                            value_grouip = 1 / (Convert.ToDecimal(_newdata.Rows[i]["exemple"]) / multipleby / Convert.ToDecimal(_newdata.Rows[i]["tête"]));
+                            value_group = 1 / (Convert.ToDecimal(_newdata.Rows[i]["exemple"]) / multipleby / Convert.ToDecimal(_newdata.Rows[i]["tête"]));
                         }
                         break;
                 }
@@ -162,9 +162,9 @@ namespace FenlaRo.Forms
                 {
                     value_target = Convert.ToDecimal(zoomvalue);
                 }
-                if (value_grouip > Convert.ToDecimal(zoomvalue))
+                if (value_group > Convert.ToDecimal(zoomvalue))
                 {
-                    value_grouip = Convert.ToDecimal(zoomvalue);
+                    value_group = Convert.ToDecimal(zoomvalue);
                 }
 
                 // All four series use the same "number name" argument for each criterion, so their
@@ -172,7 +172,7 @@ namespace FenlaRo.Forms
                 seriessup.Points.Add(new SeriesPoint(_newdata.Rows[i]["criteria_number"].ToString() + " " + _newdata.Rows[i]["criteria_name"], value_sup));
                 seriesinf.Points.Add(new SeriesPoint(_newdata.Rows[i]["criteria_number"].ToString() + " " + _newdata.Rows[i]["criteria_name"], value_inf));
                 seriestargetvalue.Points.Add(new SeriesPoint(_newdata.Rows[i]["criteria_number"].ToString() + " " + _newdata.Rows[i]["criteria_name"], value_target));
-                series2.Points.Add(new SeriesPoint(_newdata.Rows[i]["criteria_number"].ToString() + " " + _newdata.Rows[i]["criteria_name"], value_grouip));
+                series2.Points.Add(new SeriesPoint(_newdata.Rows[i]["criteria_number"].ToString() + " " + _newdata.Rows[i]["criteria_name"], value_group));
 
             }
 
@@ -306,10 +306,10 @@ namespace FenlaRo.Forms
             linkToPrinting.Landscape = true;
             saveFileDialog1.AddExtension = true;
             saveFileDialog1.Filter = "format pdf|*.pdf";
-            DialogResult _resutl = saveFileDialog1.ShowDialog();
+            DialogResult _result = saveFileDialog1.ShowDialog();
            
             // Any result other than Cancel exports to the chosen file name.
-            if (_resutl != System.Windows.Forms.DialogResult.Cancel)
+            if (_result != System.Windows.Forms.DialogResult.Cancel)
             {
                 // The title is turned on only around the export call, so the PDF includes it and
                 // the screen does not.
@@ -321,13 +321,13 @@ namespace FenlaRo.Forms
             linkToPrinting.PrintingSystem.Dispose();
         }
 
-        private void xtrabtabControl1_SelectedPageChanged(object sender, DevExpress.XtraTab.TabPageChangedEventArgs e)
+        private void xtratabControl1_SelectedPageChanged(object sender, DevExpress.XtraTab.TabPageChangedEventArgs e)
         {
             
             AskAndSave(); 
         }
 
-        private void xtrabtabControl1_Click(object sender, EventArgs e)
+        private void xtratabControl1_Click(object sender, EventArgs e)
         {
             
         }

@@ -156,10 +156,10 @@ namespace FenlaRo.Forms
             private string _month;
             private int _month_id;
 
-            public company_year_start_combo(string company_year_year, int company_year_id)
+            public company_year_start_combo(string month, int month_id)
             {
-                _month = company_year_year;
-                _month_id = company_year_id;
+                _month = month;
+                _month_id = month_id;
             }
 
             public int value()

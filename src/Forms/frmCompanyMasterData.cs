@@ -339,7 +339,7 @@ namespace FenlaRo.Forms
             Decimal[] c3 = new Decimal[24];
             Decimal[] c4 = new Decimal[24];
             Decimal sold_sum = 0;
-            Decimal sold_count = 0;
+            Decimal sold_weight = 0;
             Decimal sold_avgnumber = 0;
             Decimal birth_sum = 0;
 
@@ -365,14 +365,14 @@ namespace FenlaRo.Forms
                     s[i] = s[i - 1] + interval;
                 }
                 // Row 0 of the filtered GMQSale view holds the sale counts per month, and row 1
-                // holds the weights used for sold_count. Both rows must exist, or DefaultView[1]
+                // holds the weights summed in sold_weight. Both rows must exist, or DefaultView[1]
                 // throws.
                 c1[i] = Convert.ToDecimal(_DsDatasource.Tables["GMQSale"].DefaultView[0].Row["GMQSale_value_" + (i + 1).ToString()]);
                 sold_sum += c1[i];
                 sold_avgnumber += c1[i] * s[i];
 
                 c2[i] = Convert.ToDecimal(_DsDatasource.Tables["GMQSale"].DefaultView[1].Row["GMQSale_value_" + (i + 1).ToString()]);
-                sold_count += c2[i];
+                sold_weight += c2[i];
 
                 // From the second month on, the step is a flat 30 days instead of the initial
                 // half-month offset of 15.
@@ -382,7 +382,7 @@ namespace FenlaRo.Forms
             if (sold_sum != 0)
             {
                 gridView3.SetRowCellValue(0, gridColumn22, sold_sum);
-                gridView3.SetRowCellValue(1, gridColumn22, sold_count);
+                gridView3.SetRowCellValue(1, gridColumn22, sold_weight);
             }
             interval = -30;
 
@@ -456,12 +456,12 @@ namespace FenlaRo.Forms
             // All three totals must be non-zero before dividing. Otherwise the outputs are reset
             // to "0" in the else branch.
             if (sold_sum != 0 &&
-                sold_count != 0 &&
+                sold_weight != 0 &&
                 (birth_count != 0))
             {
-                // sold_count is the sum of the second GMQSale row. Dividing it by the number of
-                // animals sold gives an average per animal.
-                Decimal average_weight_sold = sold_count / sold_sum;
+                // sold_weight is the sum of the second GMQSale row. Dividing it by the number of
+                // animals sold gives the average weight per animal.
+                Decimal average_weight_sold = sold_weight / sold_sum;
                 Decimal average_age_sold = sold_avgnumber / sold_sum;
 
                 Decimal average_age_born = birth_sum / birth_count;

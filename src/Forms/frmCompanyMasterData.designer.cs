@@ -555,7 +555,7 @@ namespace FenlaRo.Forms
             this.criteria_value,
             this.diagram});
             this.xtratabControl1.SelectedTabPage = this.company;
-            this.xtratabControl1.SelectedPageChanged += new DevExpress.XtraTab.TabPageChangedEventHandler(this.xtrabtabControl1_SelectedPageChanged);
+            this.xtratabControl1.SelectedPageChanged += new DevExpress.XtraTab.TabPageChangedEventHandler(this.xtratabControl1_SelectedPageChanged);
             // 
             // company
             // 
