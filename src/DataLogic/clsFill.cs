@@ -360,7 +360,7 @@ namespace FenlaRo.DataLogic
 
             // Only an exact string match counts as current; any other stored version triggers
             // updatedatabase.
-            if (Convert.ToString(tmptable.Rows[0][0].ToString()) != bdversion)
+            if (tmptable.Rows[0][0].ToString() != bdversion)
             { 
                 if (updatedatabase(tmptable.Rows[0][0].ToString()) == 0)
                 {

@@ -163,7 +163,7 @@ namespace FenlaRo.Forms
             if (ctrl is GridControl)
             {
                 GridControl gc = (GridControl)ctrl;
-                gc.DataSource = _DsDatasource.Tables[gc.Name.ToString()];
+                gc.DataSource = _DsDatasource.Tables[gc.Name];
                 gc.RefreshDataSource();
                 for (int i = 0; i < ((DevExpress.XtraGrid.Views.Grid.GridView)gc.Views[0]).Columns.Count; i++)
                 {

@@ -16,10 +16,6 @@ using FenlaRo.Classes;
 using FenlaRo.Reports;
 using FenlaRo.Forms.Reports;
 using System.Globalization;
-using CultureInfo = System.Globalization.CultureInfo;
-using ExpressionParser = NCalc.Expression;
-using Point = System.Drawing.Point;
-using Column = DevExpress.XtraGrid.Columns.GridColumn;
 
 namespace FenlaRo.Forms
 {

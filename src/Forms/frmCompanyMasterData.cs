@@ -470,7 +470,7 @@ namespace FenlaRo.Forms
                 // The birth day-of-year is taken inside the calving start's own year. Adding 365
                 // for each whole year of startcal puts it on the same axis as the sale days. For
                 // example, startcal 14 adds 365.
-                average_age_born += 365 * ((int)startcal / 12);
+                average_age_born += 365 * (startcal / 12);
                 // 90 is subtracted from the average sold value before it is divided by the days
                 // between average birth and average sale. When these two averages are equal, this
                 // division throws.
@@ -540,7 +540,6 @@ namespace FenlaRo.Forms
             // year is chosen, because the list is sorted by year ascending.
             int prevcompanyyearselecteditem = company_year.SelectedIndex;
             this.company_year.Properties.Items.Clear();
-            FenlaRo.BusinessLogic.clsCompanyYear cls = new FenlaRo.BusinessLogic.clsCompanyYear();
 
             _DsDatasource.Tables["company_year"].DefaultView.RowFilter = "company_id = " + filter_company_id.ToString();
             _DsDatasource.Tables["company_year"].DefaultView.Sort = "company_year_year";
