@@ -122,7 +122,7 @@ namespace FenlaRo.Classes.Reports
 internal static class Extensions
 {
     /// <summary>
-    /// Returns the MD5 hash as 64-character... lowercase hex, two characters per byte.
+    /// Returns the MD5 hash as 32-character lowercase hex, two characters per byte.
     /// Encoding.Default depends on the machine's code page, so the same text can hash differently
     /// on other systems.
     /// </summary>
